@@ -79,9 +79,8 @@ namespace TestFangzhen1
                     var hardInfos = searcher.Get();
                     foreach (var hardInfo in hardInfos)
                     {
-                        // Value can be null for some WMI properties; ToString then throws and the
-                        // catch returns null instead of an array.
-                        if (hardInfo.Properties[propKey].Value.ToString().Contains("COM"))
+                        // Value can be null for some WMI properties; such devices are skipped.
+                        if (hardInfo.Properties[propKey].Value != null && hardInfo.Properties[propKey].Value.ToString().Contains("COM"))
                         {
                             strs.Add(hardInfo.Properties[propKey].Value.ToString());
                         }
@@ -207,22 +206,24 @@ namespace TestFangzhen1
                 // param_id is a fixed-size, zero-padded byte field; trailing NULs must go before
                 // comparing against the names.
                 param_id_ = param_id_.TrimEnd('\0');
-                // Assigning Value outside the control's Minimum/Maximum throws
-                // ArgumentOutOfRangeException, so a controller value outside these ranges raises
-                // an exception on the UI thread.
-                if (param_id_ == "Ctrl_Pitch_b") numericPitchb.Value = Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0));
-                else if (param_id_ == "Ctrl_Pitch_T") numericPitchT.Value = Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0));
-                else if (param_id_ == "Ctrl_Pitch_TD4P") numericPitchSp.Value = Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0));
-                else if (param_id_ == "Ctrl_Roll_b") numericRollb.Value = Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0));
-                else if (param_id_ == "Ctrl_Roll_T") numericRollT.Value = Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0));
-                else if (param_id_ == "Ctrl_Roll_TD4P") numericRollSp.Value = Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0));
-                else if (param_id_ == "Ctrl_Yaw_b") numericYawb.Value = Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0));
-                else if (param_id_ == "Ctrl_Yaw_T") numericYawT.Value = Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0));
-                else if (param_id_ == "Ctrl_Yaw_TD4P") numericYawSp.Value = Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0));
-                else if (param_id_ == "Ctrl_MtSTThr") numericMtSTThr.Value = Convert.ToDecimal(BitConverter.GetBytes(param.param_value)[0]);
-                else if (param_id_ == "Ctrl_MtNonlinF") numericMtNonlinF.Value = Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0));
+                // A controller value outside a control's Minimum/Maximum is shown at the nearest end.
+                if (param_id_ == "Ctrl_Pitch_b") numericPitchb.Value = InRange(numericPitchb, Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0)));
+                else if (param_id_ == "Ctrl_Pitch_T") numericPitchT.Value = InRange(numericPitchT, Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0)));
+                else if (param_id_ == "Ctrl_Pitch_TD4P") numericPitchSp.Value = InRange(numericPitchSp, Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0)));
+                else if (param_id_ == "Ctrl_Roll_b") numericRollb.Value = InRange(numericRollb, Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0)));
+                else if (param_id_ == "Ctrl_Roll_T") numericRollT.Value = InRange(numericRollT, Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0)));
+                else if (param_id_ == "Ctrl_Roll_TD4P") numericRollSp.Value = InRange(numericRollSp, Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0)));
+                else if (param_id_ == "Ctrl_Yaw_b") numericYawb.Value = InRange(numericYawb, Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0)));
+                else if (param_id_ == "Ctrl_Yaw_T") numericYawT.Value = InRange(numericYawT, Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0)));
+                else if (param_id_ == "Ctrl_Yaw_TD4P") numericYawSp.Value = InRange(numericYawSp, Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0)));
+                else if (param_id_ == "Ctrl_MtSTThr") numericMtSTThr.Value = InRange(numericMtSTThr, Convert.ToDecimal(BitConverter.GetBytes(param.param_value)[0]));
+                else if (param_id_ == "Ctrl_MtNonlinF") numericMtNonlinF.Value = InRange(numericMtNonlinF, Convert.ToDecimal(BitConverter.ToSingle(BitConverter.GetBytes(param.param_value), 0)));
 
             }
+        }
+        static decimal InRange(NumericUpDown numeric, decimal value)
+        {
+            return Math.Min(numeric.Maximum, Math.Max(numeric.Minimum, value));
         }
         void Mv_PacketReceived(object sender, MavlinkPacket e)
         {
@@ -245,12 +246,11 @@ namespace TestFangzhen1
                 else
                 {
                     serialPort1.PortName = match[0].Value;
-                    // A non-numeric baud rate throws here, before the try block, so it is not
-                    // reported through the message box below.
-                    serialPort1.BaudRate = Convert.ToInt32(comboBoxBaudRate.Text);
 
+                    // A non-numeric baud rate is reported through the message box below.
                     try
                     {
+                        serialPort1.BaudRate = Convert.ToInt32(comboBoxBaudRate.Text);
                         serialPort1.Open();
                     }
                     catch (Exception e1)
@@ -314,7 +314,7 @@ namespace TestFangzhen1
         {
             // Port enumeration through WMI can be slow, so it runs asynchronously; a new search
             // starts only once the previous one has finished, so at most one is in flight.
-            if (Com_Search_Result == null || Com_Search_Result.IsCompleted)
+            if (Com_Search_Result == null || Com_Search_Result.IsCompleted && !comboBoxPortName.DroppedDown)
             {
                 // The list is not rebuilt while the drop-down is open, so the user's choice is not
                 // disturbed; the finished result then waits for a later tick.

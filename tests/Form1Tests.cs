@@ -151,6 +151,12 @@ namespace Tests
             Assert.Equal("close", Get<Button>("buttonOpenPort").Text);
             Click("buttonOpenPort");
             Assert.Equal("open", Get<Button>("buttonOpenPort").Text);
+
+            // Values beyond a control's Maximum show as the Maximum.
+            device.Parameters["Ctrl_Pitch_b"] = 60f;
+            device.Parameters["Ctrl_MtSTThr"] = Float(60);
+            Click("buttonOpenPort");
+            Until(() => Get<NumericUpDown>("numericPitchb").Value == 50m && Get<NumericUpDown>("numericMtSTThr").Value == 50m);
         }
 
         [Fact]
@@ -170,6 +176,9 @@ namespace Tests
             Assert.Equal("串口名称不正确", MessageOf("buttonOpenPort"));
             ports.Text = "COM5";
             Assert.Contains("COM5", MessageOf("buttonOpenPort"));
+            ports.Text = "COM3";
+            Get<ComboBox>("comboBoxBaudRate").Text = "fast";
+            Assert.Contains("FormatException", MessageOf("buttonOpenPort"));
             Assert.Equal("open", Get<Button>("buttonOpenPort").Text);
         }
 
