@@ -110,7 +110,7 @@ namespace TestFangzhen1
             this.buttonOpenPort.TabIndex = 4;
             this.buttonOpenPort.Text = "open";
             this.buttonOpenPort.UseVisualStyleBackColor = true;
-            this.buttonOpenPort.Click += new System.EventHandler(this.button1_Click);
+            this.buttonOpenPort.Click += new System.EventHandler(this.buttonOpenPort_Click);
             // 
             // timerHeartbeat
             // 
@@ -126,7 +126,7 @@ namespace TestFangzhen1
             this.buttonRCCalib.TabIndex = 7;
             this.buttonRCCalib.Text = "校准遥控器";
             this.buttonRCCalib.UseVisualStyleBackColor = true;
-            this.buttonRCCalib.Click += new System.EventHandler(this.button1_Click_1);
+            this.buttonRCCalib.Click += new System.EventHandler(this.buttonRCCalib_Click);
             // 
             // textBoxWGA1
             // 

@@ -232,7 +232,7 @@ namespace TestFangzhen1
             this.BeginInvoke(new Mv_PacketReceived_delegate(this.Mv_PacketReceived_function), sender, e);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonOpenPort_Click(object sender, EventArgs e)
         {
             if (!serialPort1.IsOpen)
             {
@@ -393,7 +393,7 @@ namespace TestFangzhen1
 
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void buttonRCCalib_Click(object sender, EventArgs e)
         {
             if (!serialPort1.IsOpen) return;
             Msg_command_long Ml = new Msg_command_long();
