@@ -157,7 +157,7 @@ namespace TestFangzhen1
         void Mv_PacketReceived_function(object sender, MavlinkPacket e)
         {
             MavlinkMessage msg = e.Message;
-            if (msg.GetType() == new MavLink.Msg_command_ack().GetType())
+            if (msg.GetType() == typeof(Msg_command_ack))
             {
                 Msg_command_ack ca = (Msg_command_ack)e.Message;
                 //处理注册
@@ -199,7 +199,7 @@ namespace TestFangzhen1
                 }
 
             }
-            if (msg.GetType() == new MavLink.Msg_param_value().GetType())
+            if (msg.GetType() == typeof(Msg_param_value))
             {
                 Msg_param_value param = (Msg_param_value)e.Message;
                 string param_id_ = System.Text.Encoding.ASCII.GetString(param.param_id);
